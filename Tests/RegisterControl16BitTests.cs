@@ -102,6 +102,7 @@ namespace Tests
                 Ui.KeyDown(register.Dec, Keys.Down);
                 register.Down.PerformClick();
                 Ui.KeyDown(register.Hex, Keys.Down);
+                register.Down.PerformClick();
                 Assert.Equal(0x8000, register.Value);
                 Assert.Equal("8000", register.Hex.Text);
                 Assert.Equal(6, register.Changes);

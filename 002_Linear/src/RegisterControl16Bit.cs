@@ -205,12 +205,14 @@ namespace Linear
                 BitMode mode = (getBit(writableBits, i) ? BitMode.Writable : (getBit(reservedBits, i) ? BitMode.Reserved : BitMode.Readable));
 
                 // maximum is every writable bit set, plus any other bit already set in val. The up
-                // button compares against it.
+                // button compares against it, and the down button against minimum, the other bits
+                // of val alone.
                 max = setBit(max, i, getBit(val, i) || mode == BitMode.Writable);
                 this.setMode(bitLabels[i], mode);
             }
 
             this.maximum = max;
+            this.minimum = (ushort)(val & ~writableBits);
         }
 
         public ushort Value
@@ -237,6 +239,7 @@ namespace Linear
                     }
 
                     this.maximum = max;
+                    this.minimum = (ushort)(val & ~writableBits);
 
                     if (ValueChanged != null)
                         ValueChanged(this, new EventArgs());
