@@ -26,12 +26,15 @@ namespace Tests
                 Assert.Equal("-012", box.Text);
                 Ui.Type(box, "\r");
                 Assert.Equal(1, changes);
+                box.SelectAll();
+                Ui.Type(box, "-3\r");
+                Assert.Equal(-3, box.Value);
 
                 box.Text = "900";
                 other.Focus();
                 Assert.Equal(500, box.Value);
                 Assert.Equal("500", box.Text);
-                Assert.Equal(2, changes);
+                Assert.Equal(3, changes);
 
                 box.Minimum = 0;
                 box.Text = "";
@@ -75,12 +78,15 @@ namespace Tests
                 Ui.Type(box, "-3" + separator + "14" + separator + "15x9-\r");
                 Assert.Equal(-3.14159, box.Value);
                 Assert.Equal("-03" + separator + "142", box.Text);
+                box.SelectAll();
+                Ui.Type(box, "-" + separator + "5\r");
+                Assert.Equal(-0.5, box.Value);
 
                 box.Text = "7" + separator + "5";
                 other.Focus();
                 Assert.Equal(7.5, box.Value);
                 Assert.Equal("07" + separator + "500", box.Text);
-                Assert.Equal(2, changes);
+                Assert.Equal(3, changes);
 
                 box.Minimum = 0;
                 box.Text = "";

@@ -119,19 +119,20 @@ namespace NumericTextBox
             else if ( c != '\b' )
             {
                 // Of the non-digit keys, only one decimal separator is kept, and only one minus,
-                // when Minimum is negative. Backspace always passes.
+                // when Minimum is negative. A key replaces the selection, so the selected text
+                // does not count. Backspace always passes.
                 if ( (c < '0' || '9' < c) )
                 {
                     if ( c == decimalPoint )
                     {
-                        if ( this.Text.Contains( decimalPoint ) )
+                        if ( this.Text.Remove( this.SelectionStart, this.SelectionLength ).Contains( decimalPoint ) )
                         {
                             e.Handled = true;
                         }
                     }
                     else if ( c == '-' )
                     {
-                        if ( min < 0 && !this.Text.Contains( '-' ) )
+                        if ( min < 0 && !this.Text.Remove( this.SelectionStart, this.SelectionLength ).Contains( '-' ) )
                         {
                             // OK
                         }

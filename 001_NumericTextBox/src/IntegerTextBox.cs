@@ -143,8 +143,8 @@ namespace NumericTextBox
                     else
                     {
                         // Minus is allowed only if the range permits negatives and the text has
-                        // none yet.
-                        if ( c == '-' && min < 0 && !this.Text.Contains( '-' ) )
+                        // none yet outside the selection, which the key replaces.
+                        if ( c == '-' && min < 0 && !this.Text.Remove( this.SelectionStart, this.SelectionLength ).Contains( '-' ) )
                         {
                             // OK
                         }
