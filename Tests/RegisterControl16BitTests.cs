@@ -77,6 +77,11 @@ namespace Tests
                 Assert.Equal(0x12FF, register.Value);
                 Assert.Equal("0001001011111111", register.BitText);
                 Assert.Equal(5, register.Changes);
+
+                register.Hex.Text = "ABFF";
+                Ui.KeyDown(register.Hex, Keys.Return);
+                Assert.Equal("12FF", register.Hex.Text);
+                Assert.Equal("4863", register.Dec.Text);
             }
         }
 

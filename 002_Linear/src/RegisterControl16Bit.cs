@@ -135,10 +135,11 @@ namespace Linear
         #region UI
         /// <summary>
         /// Virtual so a subclass can restyle the three kinds of bit. Each call builds a new Font
-        /// from the label's current one.
+        /// from the label's current one and disposes the one it replaces.
         /// </summary>
         protected virtual void setMode(Label bitLabel, BitMode mode)
         {
+            Font oldFont = bitLabel.Font;
             if (mode == BitMode.Writable)
             {
                 bitLabel.Font = new Font(bitLabel.Font, FontStyle.Bold | FontStyle.Underline);
@@ -157,6 +158,9 @@ namespace Linear
                 bitLabel.ForeColor = SystemColors.ControlText;
                 bitLabel.Cursor = Cursors.Default;
             }
+            // A font setter may keep the old object when the new one is equal to it.
+            if (!Object.ReferenceEquals(bitLabel.Font, oldFont))
+                oldFont.Dispose();
         }
 
         public ushort WritableBits
@@ -369,6 +373,10 @@ namespace Linear
             // the current value. Example: writable 0x00FF, value 0x1200, entry 0xABCD gives
             // 0x12CD.
             Value = expandWritableBits(shrinkWritableBits(v));
+            // Value rewrites the boxes only on a change, so an entry that leaves the value as it
+            // was is replaced here by the actual value.
+            this.decText.Text = val.ToString("D");
+            this.hexText.Text = val.ToString("X4");
         }
 
         private void text_KeyDown(object sender, KeyEventArgs e)
