@@ -495,7 +495,7 @@ namespace Linear
             this.decText.Location = new System.Drawing.Point(14, 0);
             this.decText.Name = "decText";
             this.decText.Size = new System.Drawing.Size(46, 20);
-            this.decText.TabIndex = (0);
+            this.decText.TabIndex = 0;
             this.decText.Text = "0";
             this.decText.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.decText.KeyDown += new System.Windows.Forms.KeyEventHandler(this.text_KeyDown);
@@ -506,14 +506,14 @@ namespace Linear
             this.decLabel.Location = new System.Drawing.Point(14, 21);
             this.decLabel.Name = "decLabel";
             this.decLabel.Size = new System.Drawing.Size(27, 13);
-            this.decLabel.TabIndex = (10);
+            this.decLabel.TabIndex = 10;
             this.decLabel.Text = "Dec";
             this.decLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 
             this.hexText.Location = new System.Drawing.Point(63, 0);
             this.hexText.Name = "hexText";
             this.hexText.Size = new System.Drawing.Size(35, 20);
-            this.hexText.TabIndex = (1);
+            this.hexText.TabIndex = 1;
             this.hexText.Text = "0000";
             this.hexText.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.hexText.KeyDown += new System.Windows.Forms.KeyEventHandler(this.text_KeyDown);
@@ -524,7 +524,7 @@ namespace Linear
             this.hexLabel.Location = new System.Drawing.Point(63, 21);
             this.hexLabel.Name = "hexLabel";
             this.hexLabel.Size = new System.Drawing.Size(26, 13);
-            this.hexLabel.TabIndex = (11);
+            this.hexLabel.TabIndex = 11;
             this.hexLabel.Text = "Hex";
             this.hexLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 
@@ -532,7 +532,7 @@ namespace Linear
             this.bit7Label.Location = new System.Drawing.Point(224, 21);
             this.bit7Label.Name = "bit7Label";
             this.bit7Label.Size = new System.Drawing.Size(13, 13);
-            this.bit7Label.TabIndex = (12);
+            this.bit7Label.TabIndex = 12;
             this.bit7Label.Text = "7";
             this.bit7Label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 
@@ -542,7 +542,7 @@ namespace Linear
             this.bitLabel0.Location = new System.Drawing.Point(328, -1);
             this.bitLabel0.Name = "bitLabel0";
             this.bitLabel0.Size = new System.Drawing.Size(12, 20);
-            this.bitLabel0.TabIndex = (9);
+            this.bitLabel0.TabIndex = 9;
             this.bitLabel0.Tag = "0";
             this.bitLabel0.Text = "0";
             this.bitLabel0.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -554,7 +554,7 @@ namespace Linear
             this.bitLabel1.Location = new System.Drawing.Point(313, -1);
             this.bitLabel1.Name = "bitLabel1";
             this.bitLabel1.Size = new System.Drawing.Size(12, 20);
-            this.bitLabel1.TabIndex = (8);
+            this.bitLabel1.TabIndex = 8;
             this.bitLabel1.Tag = "1";
             this.bitLabel1.Text = "0";
             this.bitLabel1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -566,7 +566,7 @@ namespace Linear
             this.bitLabel2.Location = new System.Drawing.Point(298, -1);
             this.bitLabel2.Name = "bitLabel2";
             this.bitLabel2.Size = new System.Drawing.Size(12, 20);
-            this.bitLabel2.TabIndex = (7);
+            this.bitLabel2.TabIndex = 7;
             this.bitLabel2.Tag = "2";
             this.bitLabel2.Text = "0";
             this.bitLabel2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -578,7 +578,7 @@ namespace Linear
             this.bitLabel3.Location = new System.Drawing.Point(283, -1);
             this.bitLabel3.Name = "bitLabel3";
             this.bitLabel3.Size = new System.Drawing.Size(12, 20);
-            this.bitLabel3.TabIndex = (6);
+            this.bitLabel3.TabIndex = 6;
             this.bitLabel3.Tag = "3";
             this.bitLabel3.Text = "0";
             this.bitLabel3.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -590,7 +590,7 @@ namespace Linear
             this.bitLabel4.Location = new System.Drawing.Point(268, -1);
             this.bitLabel4.Name = "bitLabel4";
             this.bitLabel4.Size = new System.Drawing.Size(12, 20);
-            this.bitLabel4.TabIndex = (5);
+            this.bitLabel4.TabIndex = 5;
             this.bitLabel4.Tag = "4";
             this.bitLabel4.Text = "0";
             this.bitLabel4.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -602,7 +602,7 @@ namespace Linear
             this.bitLabel5.Location = new System.Drawing.Point(253, -1);
             this.bitLabel5.Name = "bitLabel5";
             this.bitLabel5.Size = new System.Drawing.Size(12, 20);
-            this.bitLabel5.TabIndex = (4);
+            this.bitLabel5.TabIndex = 4;
             this.bitLabel5.Tag = "5";
             this.bitLabel5.Text = "0";
             this.bitLabel5.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -614,7 +614,7 @@ namespace Linear
             this.bitLabel6.Location = new System.Drawing.Point(238, -1);
             this.bitLabel6.Name = "bitLabel6";
             this.bitLabel6.Size = new System.Drawing.Size(12, 20);
-            this.bitLabel6.TabIndex = (3);
+            this.bitLabel6.TabIndex = 3;
             this.bitLabel6.Tag = "6";
             this.bitLabel6.Text = "0";
             this.bitLabel6.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -626,7 +626,7 @@ namespace Linear
             this.bitLabel7.Location = new System.Drawing.Point(223, -1);
             this.bitLabel7.Name = "bitLabel7";
             this.bitLabel7.Size = new System.Drawing.Size(12, 20);
-            this.bitLabel7.TabIndex = (2);
+            this.bitLabel7.TabIndex = 2;
             this.bitLabel7.Tag = "7";
             this.bitLabel7.Text = "0";
             this.bitLabel7.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -636,7 +636,7 @@ namespace Linear
             this.bit6Label.Location = new System.Drawing.Point(239, 21);
             this.bit6Label.Name = "bit6Label";
             this.bit6Label.Size = new System.Drawing.Size(13, 13);
-            this.bit6Label.TabIndex = (13);
+            this.bit6Label.TabIndex = 13;
             this.bit6Label.Text = "6";
             this.bit6Label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 
@@ -644,7 +644,7 @@ namespace Linear
             this.bit5Label.Location = new System.Drawing.Point(254, 21);
             this.bit5Label.Name = "bit5Label";
             this.bit5Label.Size = new System.Drawing.Size(13, 13);
-            this.bit5Label.TabIndex = (14);
+            this.bit5Label.TabIndex = 14;
             this.bit5Label.Text = "5";
             this.bit5Label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 
@@ -652,7 +652,7 @@ namespace Linear
             this.bit4Label.Location = new System.Drawing.Point(269, 21);
             this.bit4Label.Name = "bit4Label";
             this.bit4Label.Size = new System.Drawing.Size(13, 13);
-            this.bit4Label.TabIndex = (15);
+            this.bit4Label.TabIndex = 15;
             this.bit4Label.Text = "4";
             this.bit4Label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 
@@ -660,7 +660,7 @@ namespace Linear
             this.bit3Label.Location = new System.Drawing.Point(284, 21);
             this.bit3Label.Name = "bit3Label";
             this.bit3Label.Size = new System.Drawing.Size(13, 13);
-            this.bit3Label.TabIndex = (16);
+            this.bit3Label.TabIndex = 16;
             this.bit3Label.Text = "3";
             this.bit3Label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 
@@ -668,7 +668,7 @@ namespace Linear
             this.bit1Label.Location = new System.Drawing.Point(314, 21);
             this.bit1Label.Name = "bit1Label";
             this.bit1Label.Size = new System.Drawing.Size(13, 13);
-            this.bit1Label.TabIndex = (18);
+            this.bit1Label.TabIndex = 18;
             this.bit1Label.Text = "1";
             this.bit1Label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 
@@ -676,7 +676,7 @@ namespace Linear
             this.bit2Label.Location = new System.Drawing.Point(299, 21);
             this.bit2Label.Name = "bit2Label";
             this.bit2Label.Size = new System.Drawing.Size(13, 13);
-            this.bit2Label.TabIndex = (17);
+            this.bit2Label.TabIndex = 17;
             this.bit2Label.Text = "2";
             this.bit2Label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 
@@ -684,7 +684,7 @@ namespace Linear
             this.bit0Label.Location = new System.Drawing.Point(329, 21);
             this.bit0Label.Name = "bit0Label";
             this.bit0Label.Size = new System.Drawing.Size(13, 13);
-            this.bit0Label.TabIndex = (19);
+            this.bit0Label.TabIndex = 19;
             this.bit0Label.Text = "0";
             this.bit0Label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 
@@ -696,7 +696,7 @@ namespace Linear
             this.downButton.Location = new System.Drawing.Point(-1, 9);
             this.downButton.Name = "downButton";
             this.downButton.Size = new System.Drawing.Size(14, 10);
-            this.downButton.TabIndex = (2);
+            this.downButton.TabIndex = 2;
             this.downButton.UseVisualStyleBackColor = true;
             this.downButton.Click += new System.EventHandler(this.downButton_Click);
             this.downButton.MouseEnter += new System.EventHandler(this.button_MouseEnter);
@@ -710,7 +710,7 @@ namespace Linear
             this.upButton.Location = new System.Drawing.Point(-1, -1);
             this.upButton.Name = "upButton";
             this.upButton.Size = new System.Drawing.Size(14, 10);
-            this.upButton.TabIndex = (2);
+            this.upButton.TabIndex = 2;
             this.upButton.Text = "\r\n\r\n";
             this.upButton.UseVisualStyleBackColor = true;
             this.upButton.Click += new System.EventHandler(this.upButton_Click);
@@ -723,7 +723,7 @@ namespace Linear
             this.bitLabel15.Location = new System.Drawing.Point(103, -1);
             this.bitLabel15.Name = "bitLabel15";
             this.bitLabel15.Size = new System.Drawing.Size(12, 20);
-            this.bitLabel15.TabIndex = (20);
+            this.bitLabel15.TabIndex = 20;
             this.bitLabel15.Tag = "15";
             this.bitLabel15.Text = "0";
             this.bitLabel15.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -735,7 +735,7 @@ namespace Linear
             this.bitLabel11.Location = new System.Drawing.Point(163, -1);
             this.bitLabel11.Name = "bitLabel11";
             this.bitLabel11.Size = new System.Drawing.Size(12, 20);
-            this.bitLabel11.TabIndex = (24);
+            this.bitLabel11.TabIndex = 24;
             this.bitLabel11.Tag = "11";
             this.bitLabel11.Text = "0";
             this.bitLabel11.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -747,7 +747,7 @@ namespace Linear
             this.bitLabel14.Location = new System.Drawing.Point(118, -1);
             this.bitLabel14.Name = "bitLabel14";
             this.bitLabel14.Size = new System.Drawing.Size(12, 20);
-            this.bitLabel14.TabIndex = (21);
+            this.bitLabel14.TabIndex = 21;
             this.bitLabel14.Tag = "14";
             this.bitLabel14.Text = "0";
             this.bitLabel14.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -759,7 +759,7 @@ namespace Linear
             this.bitLabel10.Location = new System.Drawing.Point(178, -1);
             this.bitLabel10.Name = "bitLabel10";
             this.bitLabel10.Size = new System.Drawing.Size(12, 20);
-            this.bitLabel10.TabIndex = (25);
+            this.bitLabel10.TabIndex = 25;
             this.bitLabel10.Tag = "10";
             this.bitLabel10.Text = "0";
             this.bitLabel10.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -771,7 +771,7 @@ namespace Linear
             this.bitLabel13.Location = new System.Drawing.Point(133, -1);
             this.bitLabel13.Name = "bitLabel13";
             this.bitLabel13.Size = new System.Drawing.Size(12, 20);
-            this.bitLabel13.TabIndex = (22);
+            this.bitLabel13.TabIndex = 22;
             this.bitLabel13.Tag = "13";
             this.bitLabel13.Text = "0";
             this.bitLabel13.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -783,7 +783,7 @@ namespace Linear
             this.bitLabel9.Location = new System.Drawing.Point(193, -1);
             this.bitLabel9.Name = "bitLabel9";
             this.bitLabel9.Size = new System.Drawing.Size(12, 20);
-            this.bitLabel9.TabIndex = (26);
+            this.bitLabel9.TabIndex = 26;
             this.bitLabel9.Tag = "9";
             this.bitLabel9.Text = "0";
             this.bitLabel9.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -795,7 +795,7 @@ namespace Linear
             this.bitLabel12.Location = new System.Drawing.Point(148, -1);
             this.bitLabel12.Name = "bitLabel12";
             this.bitLabel12.Size = new System.Drawing.Size(12, 20);
-            this.bitLabel12.TabIndex = (23);
+            this.bitLabel12.TabIndex = 23;
             this.bitLabel12.Tag = "12";
             this.bitLabel12.Text = "0";
             this.bitLabel12.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -807,7 +807,7 @@ namespace Linear
             this.bitLabel8.Location = new System.Drawing.Point(208, -1);
             this.bitLabel8.Name = "bitLabel8";
             this.bitLabel8.Size = new System.Drawing.Size(12, 20);
-            this.bitLabel8.TabIndex = (27);
+            this.bitLabel8.TabIndex = 27;
             this.bitLabel8.Tag = "8";
             this.bitLabel8.Text = "0";
             this.bitLabel8.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -818,7 +818,7 @@ namespace Linear
             this.bit8Label.Margin = new System.Windows.Forms.Padding(0);
             this.bit8Label.Name = "bit8Label";
             this.bit8Label.Size = new System.Drawing.Size(13, 13);
-            this.bit8Label.TabIndex = (35);
+            this.bit8Label.TabIndex = 35;
             this.bit8Label.Text = "8";
             this.bit8Label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 
@@ -827,7 +827,7 @@ namespace Linear
             this.bit12Label.Margin = new System.Windows.Forms.Padding(0);
             this.bit12Label.Name = "bit12Label";
             this.bit12Label.Size = new System.Drawing.Size(19, 13);
-            this.bit12Label.TabIndex = (31);
+            this.bit12Label.TabIndex = 31;
             this.bit12Label.Text = "12";
             this.bit12Label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 
@@ -836,7 +836,7 @@ namespace Linear
             this.bit10Label.Margin = new System.Windows.Forms.Padding(0);
             this.bit10Label.Name = "bit10Label";
             this.bit10Label.Size = new System.Drawing.Size(19, 13);
-            this.bit10Label.TabIndex = (33);
+            this.bit10Label.TabIndex = 33;
             this.bit10Label.Text = "10";
             this.bit10Label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 
@@ -845,7 +845,7 @@ namespace Linear
             this.bit14Label.Margin = new System.Windows.Forms.Padding(0);
             this.bit14Label.Name = "bit14Label";
             this.bit14Label.Size = new System.Drawing.Size(19, 13);
-            this.bit14Label.TabIndex = (29);
+            this.bit14Label.TabIndex = 29;
             this.bit14Label.Text = "14";
             this.bit14Label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 
@@ -853,7 +853,7 @@ namespace Linear
             this.bit9Label.Location = new System.Drawing.Point(194, 21);
             this.bit9Label.Name = "bit9Label";
             this.bit9Label.Size = new System.Drawing.Size(13, 13);
-            this.bit9Label.TabIndex = (34);
+            this.bit9Label.TabIndex = 34;
             this.bit9Label.Text = "9";
             this.bit9Label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 
@@ -862,7 +862,7 @@ namespace Linear
             this.bit13Label.Margin = new System.Windows.Forms.Padding(0);
             this.bit13Label.Name = "bit13Label";
             this.bit13Label.Size = new System.Drawing.Size(19, 13);
-            this.bit13Label.TabIndex = (30);
+            this.bit13Label.TabIndex = 30;
             this.bit13Label.Text = "13";
             this.bit13Label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 
@@ -870,7 +870,7 @@ namespace Linear
             this.bit11Label.Location = new System.Drawing.Point(162, 21);
             this.bit11Label.Name = "bit11Label";
             this.bit11Label.Size = new System.Drawing.Size(19, 13);
-            this.bit11Label.TabIndex = (32);
+            this.bit11Label.TabIndex = 32;
             this.bit11Label.Text = "11";
             this.bit11Label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 
@@ -879,7 +879,7 @@ namespace Linear
             this.bit15Label.Margin = new System.Windows.Forms.Padding(0);
             this.bit15Label.Name = "bit15Label";
             this.bit15Label.Size = new System.Drawing.Size(19, 13);
-            this.bit15Label.TabIndex = (28);
+            this.bit15Label.TabIndex = 28;
             this.bit15Label.Text = "15";
             this.bit15Label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
