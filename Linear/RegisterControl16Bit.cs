@@ -224,7 +224,7 @@ namespace Linear
             get { return val; }
             set
             {
-                value = (ushort)Math.Max((ushort)0, Math.Min(UInt16.MaxValue, value));
+                value = Math.Max((ushort)0, Math.Min(UInt16.MaxValue, value));
                 // The text refresh and the event happen only on a real change, so assigning the
                 // same value again is silent.
                 if (val != value)
